@@ -1,5 +1,3 @@
-using Interop.FctnDiscLib;
-
 namespace DCWlanWrap
 {
     /// <summary>
