@@ -1715,6 +1715,10 @@ internal partial class Module1
 		{
 			num = (int)k();
 		}
+		else
+		{
+			a(ptr);
+		}
 		return (uint)num;
 	}
 
@@ -1970,9 +1974,9 @@ internal partial class Module1
 	/// <summary>
 	/// Removes the element at the cursor and returns its size in bytes, which is its length byte
 	/// plus the 2 header bytes. The cursor offset is unchanged and now sits on the element that
-	/// followed. Example: in a 30-byte buffer, an element at offset 10 with a length byte of 4
-	/// gives a result of 6. The 14 bytes from offset 16 move down to 10 and the buffer shrinks to
-	/// 24.
+	/// followed, or at the end when the last one is removed. Example: in a 30-byte buffer, an
+	/// element at offset 10 with a length byte of 4 gives a result of 6. The 14 bytes from offset
+	/// 16 move down to 10 and the buffer shrinks to 24.
 	/// </summary>
 	internal unsafe static uint f(ea1 * elements)
 	{
@@ -1988,9 +1992,9 @@ internal partial class Module1
 			result = *((byte*)ptr2 + 1) + 2;
 			byte* ptr3 = (byte*)ptr2 + result;
 			int num3 = (int)(num - (ptr3 - ptr));
-			// When no bytes follow the element, nothing is removed and 0 is returned, so the last
-			// element in the buffer stays in place.
-			if (num3 > 0)
+			// When the element runs past the end of the buffer, nothing is removed and 0 is
+			// returned. The last element has no bytes after it and is removed by the shrink alone.
+			if (num3 >= 0)
 			{
 				a((void*)ptr2, (void*)ptr3, (uint)num3);
 				// The move is done before the shrink, so the tail is still inside the buffer while
