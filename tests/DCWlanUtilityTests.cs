@@ -122,6 +122,12 @@ public unsafe class DCWlanUtilityTests : IDisposable
         Assert.Null(TakeMessage(out msg));
     }
 
+    [Fact]
+    public void VirtualAdapterNameBeforeRunIsNull()
+    {
+        Assert.Null(wrap.GetVirtualAdapterName());
+    }
+
     [Theory]
     [InlineData(CommonDef.CONN_METHOD_PBC, null, DCP2PDevicePasswordType.PBC)]
     [InlineData(CommonDef.CONN_METHOD_PIN_AS_PIN, "1234", DCP2PDevicePasswordType.Pin)]

@@ -134,14 +134,17 @@ namespace DCWlanWrap
                         // non-host "B" give "A+addrA+2\B+addrB+1\".
                         _stesting = _stesting + d.name + "+" + d.p2pDeviceAddress.ToString() + "+" + GO + "\\";
                     }
-                    // This unmanaged ANSI buffer is not freed here, so the window that receives
-                    // the message owns it and must release it through the COM task allocator.
+                    // This unmanaged ANSI buffer is freed here only when the post fails; else the
+                    // window that receives the message owns it and must release it through the
+                    // COM task allocator.
                     IntPtr lpParam = Marshal.StringToCoTaskMemAnsi(_stesting);
                     IntPtr wParam = (IntPtr) 0;
 
                     // The string goes in lParam with wParam zero. _hwnd stays zero until
                     // SetWindowsHandle is called.
                     IntPtr retVal = Module1.PostMessageW(_hwnd, WM_NOTIFY_P2P_DEVICE_DISCOVERED, wParam, lpParam);
+                    if (retVal == IntPtr.Zero)
+                        Marshal.FreeCoTaskMem(lpParam);
 
                 }
             }
@@ -720,15 +723,17 @@ namespace DCWlanWrap
         // Send windows message with the device description to the registered window.
         private void OnP2PDeviceDiscovered(uint msg, DCEventArgs e)
         {
-            // The receiving window owns this unmanaged buffer. Unlike GetPeersList, the string
-            // goes in wParam and lParam is zero.
+            // The receiving window owns this unmanaged buffer, which is freed here only when the
+            // post fails. Unlike GetPeersList, the string goes in wParam and lParam is zero.
             IntPtr lpParam = Marshal.StringToCoTaskMemAnsi(e.description);
             IntPtr retVal = Module1.PostMessageW(_hwnd, msg, lpParam, IntPtr.Zero);
+            if (retVal == IntPtr.Zero)
+                Marshal.FreeCoTaskMem(lpParam);
         }
 
         /// <summary>
-        /// Requires _wlanInterface to be set. Returns the first Virtual WiFi Miniport adapter whose
-        /// Id is not the hosted adapter's GUID, or null if none matches.
+        /// Returns the first Virtual WiFi Miniport adapter whose Id is not the hosted adapter's
+        /// GUID, or null if none matches or _wlanInterface is not set.
         /// </summary>
         private NetworkInterface GetVirtualAdapter()
         {
@@ -744,7 +749,7 @@ namespace DCWlanWrap
             allAdapters = NetworkInterface.GetAllNetworkInterfaces();
 
             virtualAdapter = null;
-            if ((allAdapters != null) && (allAdapters.Length >= 1))
+            if ((allAdapters != null) && (allAdapters.Length >= 1) && (_wlanInterface != null))
             {
                 //WlanHosted guid
                 s = _wlanInterface.dcHostedAdapterGuid.ToString("B");
