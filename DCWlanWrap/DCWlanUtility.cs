@@ -52,8 +52,8 @@ namespace DCWlanWrap
             DCWlanVInterface.wpaSupplicantEnabled = true;
             _adapterMngr = new DCAdaptersManager();
             _adapterMngr.BroadcastEvent += new DCEventHandler(AdapterManagerEventHandler);
-            _hwnd = System.IntPtr.Zero;
-            _myPIN = (string) null;
+            _hwnd = IntPtr.Zero;
+            _myPIN = null;
             _mutx = new Mutex();
 
             bGo = false;
@@ -66,9 +66,7 @@ namespace DCWlanWrap
         /// </summary>
         public string GetMyPin()
         {
-            String retPin = _myPIN;
-
-            return retPin;
+            return _myPIN;
         }
 
         public void CleanMyPin()
@@ -79,19 +77,12 @@ namespace DCWlanWrap
 
         public string GetVirtualAdapterName()
         {
-            String name = null;
-
-            NetworkInterface vAdapter = null;
-
-            name = null;
-            vAdapter = GetVirtualAdapter();
+            NetworkInterface vAdapter = GetVirtualAdapter();
 
             if ( vAdapter == null )
-                return name;
+                return null;
 
-            name = vAdapter.Description;
-
-            return name;
+            return vAdapter.Description;
         }
 
         /// <summary>
@@ -105,7 +96,6 @@ namespace DCWlanWrap
             string _stesting = "";
 
             DCP2PDevice[] p2pDevices = null;
-            DCP2PDevice d = null;
 
             if ( _p2pInf != null)
             {
@@ -117,11 +107,8 @@ namespace DCWlanWrap
                 {
                     // The array keeps the SDK's peer order, one name per peer.
                     peers = new String[p2pDevices.Length];
-                    i = 0;
-                    _stesting = "";
-                    foreach (DCP2PDevice p2pDevice in p2pDevices)
+                    foreach (DCP2PDevice d in p2pDevices)
                     {
-                        d = p2pDevice;
                         peers[i] = d.name;
                         i++;
 
@@ -138,7 +125,7 @@ namespace DCWlanWrap
                     // window that receives the message owns it and must release it through the
                     // COM task allocator.
                     IntPtr lpParam = Marshal.StringToCoTaskMemAnsi(_stesting);
-                    IntPtr wParam = (IntPtr) 0;
+                    IntPtr wParam = IntPtr.Zero;
 
                     // The string goes in lParam with wParam zero. _hwnd stays zero until
                     // SetWindowsHandle is called.
@@ -175,9 +162,7 @@ namespace DCWlanWrap
 
         public bool Run()
         {
-            bool bRet = false;
-            bRet =  InitAdapter();
-            return bRet;
+            return InitAdapter();
         }
 
         public bool StopDiscovery()
@@ -233,7 +218,7 @@ namespace DCWlanWrap
                 }
                 catch (DCException ex)
                 {
-                    Trace.WriteLine("Call to ConnectPeer failed Desc = " + ex.Message.ToString());
+                    Trace.WriteLine("Call to ConnectPeer failed Desc = " + ex.Message);
                 }
             }
             return bRet;
@@ -251,19 +236,15 @@ namespace DCWlanWrap
 
             DCP2PDevice p2pDevice = null;
             DCP2PDevice[] p2pDevices = null;
-            DCP2PDevice curr = null;
 
             bool bRet = false;
             add = new string(strAdd);
-            pin = null;
-            p2pDevice = null;
             if (_p2pInf != null)
                 p2pDevices = _p2pInf.GetPeerList();
             if (_p2pInf != null && p2pDevices != null)
             {
-                foreach (DCP2PDevice p2pDevice1 in p2pDevices)
+                foreach (DCP2PDevice curr in p2pDevices)
                 {
-                    curr = p2pDevice1;
                     if (curr.Address.ToString() == add)
                     {
                         DisplayMessage("Connecting " + add);
@@ -271,14 +252,14 @@ namespace DCWlanWrap
                         break;
                     }
                 }
-                if (p2pDevice != (DCP2PDevice)null)
+                if (p2pDevice != null)
                 {
                     if (strPin != null)
                         pin = new string(strPin);
                     bRet = Connect(p2pDevice, pin, method);
                 }
             }
-            return (ValueType)bRet;
+            return bRet;
         }
 
         /// <summary>
@@ -290,22 +271,16 @@ namespace DCWlanWrap
             String pin = null;
             DCP2PDevice p2pDevice = null;
             DCP2PDevice[] p2pDevices = null;
-            DCP2PDevice curr = null;
 
             bool bRet = false;
             String macAdd = null;
-
-            p2pDevice = null;
-            pin = null;
 
             if (_p2pInf != null)
                 p2pDevices = _p2pInf.GetPeerList();
             if (_p2pInf != null && p2pDevices != null)
             {
-                foreach (DCP2PDevice p2pDevice1 in p2pDevices)
+                foreach (DCP2PDevice curr in p2pDevices)
                 {
-                    curr = p2pDevice1;
-
                     macAdd = curr.p2pDeviceAddress.ToString();
 
                     if (curr.name == devName && devMac == macAdd)
@@ -316,7 +291,7 @@ namespace DCWlanWrap
                         break;
                     }
                 }
-                if (p2pDevice != (DCP2PDevice)null)
+                if (p2pDevice != null)
                 {
                     if (strPin != null)
                         pin = new string(strPin);
@@ -352,7 +327,6 @@ namespace DCWlanWrap
         {
             bool bRet, bRet1;
 
-            Exception e = null;
             bRet1 = true;
 
             if (_wlanInterface != null && profile != null)
@@ -372,8 +346,7 @@ namespace DCWlanWrap
                 }
                 catch (Exception ex)
                 {
-                    e = ex;
-                    System.Diagnostics.Trace.WriteLine("Failed to create profile:" + e.Message);
+                    Trace.WriteLine("Failed to create profile:" + ex.Message);
                     bRet1 = false;
                 }
                 bRet =       bRet1;
@@ -391,8 +364,6 @@ namespace DCWlanWrap
         public DCHostProfile LoadHostProfile()
         {
             DCHostProfile hostProfile = null;
-
-            hostProfile = null;
 
             if (_wlanInterface != null)
             {
@@ -428,9 +399,7 @@ namespace DCWlanWrap
 
         public DCP2PConfig GetP2PConfig()
         {
-            DCP2PConfig p2pConfiguration = _currentP2PConfiguration;
-
-            return p2pConfiguration;
+            return _currentP2PConfiguration;
         }
 
         /// <summary>
@@ -444,11 +413,9 @@ namespace DCWlanWrap
 
         public void UpdateGroupIntent(int nval)
         {
-            DCP2PConfig p2pConfig = null;
-
             // This is the cached object itself, so the edits below change _currentP2PConfiguration
             // directly.
-            p2pConfig = GetP2PConfig();
+            DCP2PConfig p2pConfig = GetP2PConfig();
             if (p2pConfig != null)
             {
                 p2pConfig.devName = QueryComputerName();
@@ -477,7 +444,7 @@ namespace DCWlanWrap
             profile = LoadHostProfile();
             _address = b0 + "." + b1 + "." + b2 + "." + b3;
             Trace.WriteLine("Pritebex Sdk : set ip address : " + _address);
-            address = System.Net.IPAddress.Parse(_address);
+            address = IPAddress.Parse(_address);
 
             if (address != null && profile != null && _wlanInterface != null)
             {
@@ -590,7 +557,7 @@ namespace DCWlanWrap
 
         private void DisplayMessage(string msg)
         {
-            System.Diagnostics.Trace.WriteLine(msg);
+            Trace.WriteLine(msg);
         }
 
         private bool InitAdapter()
@@ -660,7 +627,6 @@ namespace DCWlanWrap
             DCHostProfile profile = null;
 
             bool bRet = false;
-            Exception e = null;
 
             try
             {
@@ -713,8 +679,7 @@ namespace DCWlanWrap
             }
             catch (Exception ex)
             {
-                e = ex;
-                DisplayMessage("Exception in EnableP2PMode:" + e.Message);
+                DisplayMessage("Exception in EnableP2PMode:" + ex.Message);
             }
 
             return bRet;
@@ -739,16 +704,12 @@ namespace DCWlanWrap
         {
             NetworkInterface[] allAdapters = null;
             NetworkInterface virtualAdapter = null;
-            NetworkInterface[] ar = null;
-
-            NetworkInterface retVal = null;
 
             String s;
             String guidString;
 
             allAdapters = NetworkInterface.GetAllNetworkInterfaces();
 
-            virtualAdapter = null;
             if ((allAdapters != null) && (allAdapters.Length >= 1) && (_wlanInterface != null))
             {
                 //WlanHosted guid
@@ -757,10 +718,8 @@ namespace DCWlanWrap
                 // sides are upper-cased so the comparison ignores case.
                 guidString = s.ToUpper();
 
-                ar = allAdapters;
-                for (int i = 0; i < ar.Length; i++)
+                foreach (NetworkInterface adapter in allAdapters)
                 {
-                    NetworkInterface adapter = ar[i];
                     s = adapter.Id.ToUpper();
 
                     if (
@@ -774,9 +733,7 @@ namespace DCWlanWrap
                 }
             }
 
-            retVal = virtualAdapter;
-
-            return retVal;
+            return virtualAdapter;
         }
 
         /// <summary>
