@@ -1305,7 +1305,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases the handle in p1 through pe and zeroes it, so a second call does nothing.
 	/// </summary>
-	internal static unsafe void b(g6h * handle)
+	internal static unsafe void ReleaseHandle(g6h * handle)
 	{
 		uint num = (uint)handle->p1;
 		if (num != 0u)
@@ -1315,7 +1315,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int a(g6h * handle)
+	internal static unsafe int HasHandle(g6h * handle)
 	{
 		int result;
 		if (handle->p1 == 0)
@@ -1356,7 +1356,7 @@ internal partial class Module1
 	internal unsafe static int a(th * thread)
 	{
 		th* owner = (th*)((byte*)thread - 8);
-		int num = a((g6h*)owner);
+		int num = HasHandle((g6h*)owner);
 		if (num == 0 && c((g6h*)owner) == 0)
 		{
 			return 0;
@@ -1364,7 +1364,7 @@ internal partial class Module1
 		int result = s((d84*)thread);
 		if (num == 0)
 		{
-			b((g6h*)owner);
+			ReleaseHandle((g6h*)owner);
 		}
 		return result;
 	}
@@ -1376,7 +1376,7 @@ internal partial class Module1
 	/// result at 223 or less. In every other case, including neither bit set, the result is the low
 	/// byte minus 2, so 0x0106 gives 4, and low bytes up to 2 give 0.
 	/// </summary>
-	internal static byte a(ushort channelSpec)
+	internal static byte ChannelFromSpec(ushort channelSpec)
 	{
 		ushort num = (ushort)(channelSpec & 768);
 		if (num == 768)
@@ -1441,7 +1441,7 @@ internal partial class Module1
 	/// "cd". An empty path gives an empty component with length 1 and leaves remainder unchanged. A
 	/// trailing separator leaves remainder on the terminator.
 	/// </summary>
-	internal static unsafe uint a(char * path, char ** remainder, char * component, uint * componentLength)
+	internal static unsafe uint SplitPathComponent(char * path, char ** remainder, char * component, uint * componentLength)
 	{
 		char* ptr = path;
 		*remainder = path;
@@ -1516,7 +1516,7 @@ internal partial class Module1
 	/// + 2, which covers a UTF-16 string of that many chars plus its terminator: 5 chars give 12
 	/// bytes.
 	/// </summary>
-	internal static unsafe void a(frt * key, cl6 * parent, char * name, CopyableValue * value)
+	internal static unsafe void SetStringValue(frt * key, cl6 * parent, char * name, CopyableValue * value)
 	{
 		int num = b((d1u*)value);
 		key->p1 = a(parent, name, 0u, 1u, (byte*)c((d1u*)value), (uint)(num * 2 + 2));
@@ -1530,7 +1530,7 @@ internal partial class Module1
 	/// Copies through a and sorts its result code. 0 and 80 count as success. 12 calls r and then l
 	/// twice, 22 and 34 call l twice, and any other code calls l once.
 	/// </summary>
-	internal static unsafe void b(void * destination, uint destinationSize, void * source, uint count)
+	internal static unsafe void CheckedCopy(void * destination, uint destinationSize, void * source, uint count)
 	{
 		switch (a(destination, destinationSize, source, count))
 		{
@@ -1558,7 +1558,7 @@ internal partial class Module1
 	/// cast truncates. Examples: -67 gives 50 (28/55 ≈ 0.509), -95 or lower gives 0, and -40 or
 	/// higher gives 100.
 	/// </summary>
-	internal static int c(int rssi)
+	internal static int RssiToPercent(int rssi)
 	{
 		int num;
 		if (rssi > -95)
@@ -1583,9 +1583,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same mapping as c, so a change to one needs the same change to the other.
+	/// Same mapping as RssiToPercent, so a change to one needs the same change to the other.
 	/// </summary>
-	internal static int b(int rssi)
+	internal static int RssiToQuality(int rssi)
 	{
 		int num;
 		if (rssi > -95)
@@ -1632,7 +1632,7 @@ internal partial class Module1
 	/// Stores item at index in an array of 100-byte elements, growing the array to index + 1 when
 	/// index is past the end. Index 3 lands at byte offset 300. A negative index goes to l.
 	/// </summary>
-	internal unsafe static void a(fru * array, int index, e6d * item)
+	internal unsafe static void SetAtGrow(fru * array, int index, e6d * item)
 	{
 		if (index < 0)
 		{
@@ -1649,7 +1649,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same rule for 36-byte elements; index 3 lands at offset 108.
 	/// </summary>
-	internal static unsafe void a(cpu * array, int index, fjr * item)
+	internal static unsafe void SetAtGrow(cpu * array, int index, fjr * item)
 	{
 		if (index < 0)
 		{
@@ -1689,7 +1689,7 @@ internal partial class Module1
 	/// k(). The results of the two steps are dropped, so the start step runs even when the create
 	/// step fails.
 	/// </summary>
-	internal static unsafe uint a(cxn * installer, char * serviceName, char * binaryPath)
+	internal static unsafe uint InstallService(cxn * installer, char * serviceName, char * binaryPath)
 	{
 		uint result = 0u;
 		cnp* ptr = pz(null, null, 983103u);
@@ -1699,14 +1699,14 @@ internal partial class Module1
 		}
 		else
 		{
-			a(installer, ptr, serviceName, binaryPath);
-			a(installer, ptr, serviceName);
+			CreateService(installer, ptr, serviceName, binaryPath);
+			StartService(installer, ptr, serviceName);
 			a(ptr);
 		}
 		return result;
 	}
 
-	internal static unsafe uint a(cxn * installer, cnp * manager, char * serviceName, char * binaryPath)
+	internal static unsafe uint CreateService(cxn * installer, cnp * manager, char * serviceName, char * binaryPath)
 	{
 		int num = 0;
 		// serviceName is passed for both name arguments.
@@ -1726,7 +1726,7 @@ internal partial class Module1
 	/// Opens the named service and makes the a(ptr, 0u, null) call on it. Returns 0 on success, and
 	/// k() when either the open or that call fails. An opened handle is closed in both outcomes.
 	/// </summary>
-	internal static unsafe uint a(cxn * installer, cnp * manager, char * serviceName)
+	internal static unsafe uint StartService(cxn * installer, cnp * manager, char * serviceName)
 	{
 		uint result = 0u;
 		cnp* ptr = a(manager, serviceName, 983551u);
@@ -1754,7 +1754,7 @@ internal partial class Module1
 	/// Makes target a copy of the uint elements of source, and does nothing when both are the same
 	/// object. target is resized first, so an empty source leaves target empty.
 	/// </summary>
-	internal unsafe static void a(ei9 * target, ei9 * source)
+	internal unsafe static void Copy(ei9 * target, ei9 * source)
 	{
 		if (target != source)
 		{
@@ -1787,7 +1787,7 @@ internal partial class Module1
 	/// this is a store: the count is written ahead of the values. Both sides rely on this
 	/// count-then-values layout.
 	/// </summary>
-	internal static unsafe void a(ei9 * items, r4 * archive)
+	internal static unsafe void Serialize(ei9 * items, r4 * archive)
 	{
 		if ((archive->p6 & 1) != 0)
 		{
@@ -1798,14 +1798,14 @@ internal partial class Module1
 		{
 			a(archive, (uint)items->p2);
 		}
-		a(archive, (uint*)items->p1, items->p2);
+		SerializeValues(archive, (uint*)items->p1, items->p2);
 	}
 
 	/// <summary>
 	/// Moves count 4-byte values between values and the archive, in the direction set by bit 0 of
 	/// p6. count may be 0 with values null, but a nonzero count needs a buffer.
 	/// </summary>
-	internal static unsafe void a(r4 * archive, uint * values, int count)
+	internal static unsafe void SerializeValues(r4 * archive, uint * values, int count)
 	{
 		if (count != 0 && values == null)
 		{
@@ -1877,7 +1877,7 @@ internal partial class Module1
 	/// an odd last byte is dropped. Otherwise they go through the byte conversion. A length of 0 or
 	/// less leaves text empty.
 	/// </summary>
-	internal static unsafe void a(fjr * entry, int length, byte * data, CopyableValue * text)
+	internal static unsafe void ReadText(fjr * entry, int length, byte * data, CopyableValue * text)
 	{
 		ps((d1u*)text);
 		if (length > 0)
@@ -1888,16 +1888,16 @@ internal partial class Module1
 			}
 			else
 			{
-				a(data, length, text);
+				ConvertBytes(data, length, text);
 			}
 		}
 	}
 
 	/// <summary>
-	/// -1 places the cursor before the first element. g, f and the insert all treat that as having
-	/// no current element.
+	/// -1 places the cursor before the first element. GetCurrentBody, RemoveCurrent and
+	/// InsertAtCursor all treat that as having no current element.
 	/// </summary>
-	internal static unsafe void j(ea1 * elements)
+	internal static unsafe void ResetCursor(ea1 * elements)
 	{
 		elements->p5 = -1;
 	}
@@ -1908,7 +1908,7 @@ internal partial class Module1
 	/// for the three oui bytes and the type byte compared by the vendor search. Otherwise it
 	/// returns null.
 	/// </summary>
-	internal static unsafe byte * g(ea1 * elements)
+	internal static unsafe byte * GetCurrentBody(ea1 * elements)
 	{
 		int p = elements->p5;
 		if (p >= 0 && p < elements->p2 - 2)
@@ -1927,7 +1927,7 @@ internal partial class Module1
 	/// it. On a miss the cursor is put back where it was, so a failed search never loses the
 	/// current position.
 	/// </summary>
-	internal static unsafe int a(ea1 * elements, byte id)
+	internal static unsafe int FindNext(ea1 * elements, byte id)
 	{
 		int p = elements->p5;
 		if (k(elements) != 0)
@@ -1947,9 +1947,10 @@ internal partial class Module1
 
 	/// <summary>
 	/// Same search, but the body must also begin with the three oui bytes followed by type. An
-	/// element whose body is shorter than 4 bytes never matches, because g returns null for it.
+	/// element whose body is shorter than 4 bytes never matches, because GetCurrentBody returns null
+	/// for it.
 	/// </summary>
-	internal static unsafe int a(ea1 * elements, byte id, byte * oui, byte type)
+	internal static unsafe int FindNextVendor(ea1 * elements, byte id, byte * oui, byte type)
 	{
 		int p = elements->p5;
 		if (k(elements) != 0)
@@ -1958,7 +1959,7 @@ internal partial class Module1
 			{
 				if (i(elements) == id)
 				{
-					byte* ptr = g(elements);
+					byte* ptr = GetCurrentBody(elements);
 					if (ptr != null && ptr[0] == oui[0] && ptr[1] == oui[1] && ptr[2] == oui[2] && ptr[3] == type)
 					{
 						return 1;
@@ -1978,7 +1979,7 @@ internal partial class Module1
 	/// element at offset 10 with a length byte of 4 gives a result of 6. The 14 bytes from offset
 	/// 16 move down to 10 and the buffer shrinks to 24.
 	/// </summary>
-	internal unsafe static uint f(ea1 * elements)
+	internal unsafe static uint RemoveCurrent(ea1 * elements)
 	{
 		int result = 0;
 		byte* ptr = (byte*)elements->p1;
@@ -2015,7 +2016,7 @@ internal partial class Module1
 	/// cursor 8 and 5 bytes to insert, the buffer grows to 25, bytes 8–19 move to 13–24, and then
 	/// the new bytes fill 8–12.
 	/// </summary>
-	internal static unsafe void a(ea1 * elements, az3 * insert)
+	internal static unsafe void InsertAtCursor(ea1 * elements, az3 * insert)
 	{
 		int p = elements->p2;
 		int p2 = elements->p5;
@@ -2066,7 +2067,7 @@ internal partial class Module1
 	/// Assignment operator. Self-assignment is skipped; otherwise p1 is copied and then the value
 	/// at offset 8, and target is returned either way.
 	/// </summary>
-	internal static unsafe f35 * a(f35 * target, f35 * source)
+	internal static unsafe f35 * Assign(f35 * target, f35 * source)
 	{
 		if (target != source)
 		{
@@ -2082,7 +2083,7 @@ internal partial class Module1
 	/// hand before b(result, -1) runs on the filled buffer. A length of 0 or less leaves result
 	/// empty.
 	/// </summary>
-	internal static unsafe void a(byte* text, int length, CopyableValue * result)
+	internal static unsafe void ConvertBytes(byte* text, int length, CopyableValue * result)
 	{
 		ps((d1u*)result);
 		if (length > 0)
@@ -2259,7 +2260,7 @@ internal partial class Module1
 	internal unsafe static void e(aws* initializer)
 	{
 		SetHandleTarget((gi1*)initializer, "The C++ module failed to load during registration for the unload events.\n");
-		a(new EventHandler(a));
+		a(new EventHandler(OnDomainUnload));
 	}
 
 	internal static void ah()
@@ -2287,7 +2288,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[PrePrepareMethod()]
-	internal static void a(object sender, EventArgs args)
+	internal static void OnDomainUnload(object sender, EventArgs args)
 	{
 		// Only the first caller that finds k3 nonzero does this work, because of
 		// Interlocked.Exchange; later events are ignored. t always runs, and ag runs only for the
@@ -2312,7 +2313,7 @@ internal partial class Module1
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough()]
-	internal unsafe static void a(aws* initializer, Exception error)
+	internal unsafe static void CleanUpAfterFailedStart(aws* initializer, Exception error)
 	{
 		try
 		{
@@ -2362,11 +2363,11 @@ internal partial class Module1
 		}
 		catch (Exception ex)
 		{
-			// A counted failure is first unwound through a(initializer, ex). It is then reported
-			// with the phase message held by the handle.
+			// A counted failure is first unwound through CleanUpAfterFailedStart(initializer, ex).
+			// It is then reported with the phase message held by the handle.
 			if (flag)
 			{
-				a(initializer, ex);
+				CleanUpAfterFailedStart(initializer, ex);
 			}
 			a(GetHandleTarget((gi1*)initializer), ex);
 		}
@@ -2374,7 +2375,7 @@ internal partial class Module1
 		{
 			if (flag)
 			{
-				a(initializer, (Exception)null);
+				CleanUpAfterFailedStart(initializer, null);
 			}
 			a(GetHandleTarget((gi1*)initializer), (Exception)null);
 		}
