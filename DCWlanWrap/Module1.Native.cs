@@ -132,7 +132,7 @@ internal partial class Module1
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static int k(ea1 * p0);
+	public extern unsafe static int k(ElementList * p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]

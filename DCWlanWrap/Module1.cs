@@ -886,7 +886,7 @@ internal partial class Module1
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static int a(cnp * p0, uint p1, char * * p2);
+	public extern unsafe static int a(ServiceHandle * p0, uint p1, char * * p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
@@ -901,22 +901,22 @@ internal partial class Module1
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static cnp * a(cnp * p0, char * p1, uint p2);
+	public extern unsafe static ServiceHandle * a(ServiceHandle * p0, char * p1, uint p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static cnp * pz(char * p0, char * p1, uint p2);
+	public extern unsafe static ServiceHandle * pz(char * p0, char * p1, uint p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static int a(cnp * p0);
+	public extern unsafe static int a(ServiceHandle * p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static cnp * a(cnp * p0, char * p1, char * p2, uint p3, uint p4, uint p5, uint p6, char * p7, char * p8, uint * p9, char * p10, char * p11, char * p12);
+	public extern unsafe static ServiceHandle * a(ServiceHandle * p0, char * p1, char * p2, uint p3, uint p4, uint p5, uint p6, char * p7, char * p8, uint * p9, char * p10, char * p11, char * p12);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]
@@ -926,22 +926,22 @@ internal partial class Module1
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static uint a(r4 * p0, void * p1, uint p2);
+	public extern unsafe static uint a(Archive * p0, void * p1, uint p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static void qd(r4 * p0, void * p1, uint p2);
+	public extern unsafe static void qd(Archive * p0, void * p1, uint p2);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static uint a(r4 * p0);
+	public extern unsafe static uint a(Archive * p0);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity()]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern unsafe static void a(r4 * p0, uint p1);
+	public extern unsafe static void a(Archive * p0, uint p1);
 
 	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[SuppressUnmanagedCodeSecurity()]
@@ -1065,7 +1065,7 @@ internal partial class Module1
 		return num;
 	}
 
-	internal static unsafe void a(d0x * owner, r4 * archive)
+	internal static unsafe void a(d0x * owner, Archive * archive)
 	{
 	}
 
@@ -1689,10 +1689,10 @@ internal partial class Module1
 	/// k(). The results of the two steps are dropped, so the start step runs even when the create
 	/// step fails.
 	/// </summary>
-	internal static unsafe uint InstallService(cxn * installer, char * serviceName, char * binaryPath)
+	internal static unsafe uint InstallService(ServiceInstaller * installer, char * serviceName, char * binaryPath)
 	{
 		uint result = 0u;
-		cnp* ptr = pz(null, null, 983103u);
+		ServiceHandle* ptr = pz(null, null, 983103u);
 		if (ptr == null)
 		{
 			result = k();
@@ -1706,11 +1706,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe uint CreateService(cxn * installer, cnp * manager, char * serviceName, char * binaryPath)
+	internal static unsafe uint CreateService(ServiceInstaller * installer, ServiceHandle * manager, char * serviceName, char * binaryPath)
 	{
 		int num = 0;
 		// serviceName is passed for both name arguments.
-		cnp* ptr = a(manager, serviceName, serviceName, 983551u, 1u, 3u, 1u, binaryPath, null, null, null, null, null);
+		ServiceHandle* ptr = a(manager, serviceName, serviceName, 983551u, 1u, 3u, 1u, binaryPath, null, null, null, null, null);
 		if (ptr == null)
 		{
 			num = (int)k();
@@ -1726,10 +1726,10 @@ internal partial class Module1
 	/// Opens the named service and makes the a(ptr, 0u, null) call on it. Returns 0 on success, and
 	/// k() when either the open or that call fails. An opened handle is closed in both outcomes.
 	/// </summary>
-	internal static unsafe uint StartService(cxn * installer, cnp * manager, char * serviceName)
+	internal static unsafe uint StartService(ServiceInstaller * installer, ServiceHandle * manager, char * serviceName)
 	{
 		uint result = 0u;
-		cnp* ptr = a(manager, serviceName, 983551u);
+		ServiceHandle* ptr = a(manager, serviceName, 983551u);
 		if (ptr != null)
 		{
 			if (a(ptr, 0u, (char**)null) == 0)
@@ -1745,7 +1745,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void l(ea1 * elements)
+	internal static unsafe void l(ElementList * elements)
 	{
 		a((az3*)elements);
 	}
@@ -1787,7 +1787,7 @@ internal partial class Module1
 	/// this is a store: the count is written ahead of the values. Both sides rely on this
 	/// count-then-values layout.
 	/// </summary>
-	internal static unsafe void Serialize(ei9 * items, r4 * archive)
+	internal static unsafe void Serialize(ei9 * items, Archive * archive)
 	{
 		if ((archive->p6 & 1) != 0)
 		{
@@ -1805,7 +1805,7 @@ internal partial class Module1
 	/// Moves count 4-byte values between values and the archive, in the direction set by bit 0 of
 	/// p6. count may be 0 with values null, but a nonzero count needs a buffer.
 	/// </summary>
-	internal static unsafe void SerializeValues(r4 * archive, uint * values, int count)
+	internal static unsafe void SerializeValues(Archive * archive, uint * values, int count)
 	{
 		if (count != 0 && values == null)
 		{
@@ -1897,7 +1897,7 @@ internal partial class Module1
 	/// -1 places the cursor before the first element. GetCurrentBody, RemoveCurrent and
 	/// InsertAtCursor all treat that as having no current element.
 	/// </summary>
-	internal static unsafe void ResetCursor(ea1 * elements)
+	internal static unsafe void ResetCursor(ElementList * elements)
 	{
 		elements->p5 = -1;
 	}
@@ -1908,7 +1908,7 @@ internal partial class Module1
 	/// for the three oui bytes and the type byte compared by the vendor search. Otherwise it
 	/// returns null.
 	/// </summary>
-	internal static unsafe byte * GetCurrentBody(ea1 * elements)
+	internal static unsafe byte * GetCurrentBody(ElementList * elements)
 	{
 		int p = elements->p5;
 		if (p >= 0 && p < elements->p2 - 2)
@@ -1927,7 +1927,7 @@ internal partial class Module1
 	/// it. On a miss the cursor is put back where it was, so a failed search never loses the
 	/// current position.
 	/// </summary>
-	internal static unsafe int FindNext(ea1 * elements, byte id)
+	internal static unsafe int FindNext(ElementList * elements, byte id)
 	{
 		int p = elements->p5;
 		if (k(elements) != 0)
@@ -1950,7 +1950,7 @@ internal partial class Module1
 	/// element whose body is shorter than 4 bytes never matches, because GetCurrentBody returns null
 	/// for it.
 	/// </summary>
-	internal static unsafe int FindNextVendor(ea1 * elements, byte id, byte * oui, byte type)
+	internal static unsafe int FindNextVendor(ElementList * elements, byte id, byte * oui, byte type)
 	{
 		int p = elements->p5;
 		if (k(elements) != 0)
@@ -1979,7 +1979,7 @@ internal partial class Module1
 	/// element at offset 10 with a length byte of 4 gives a result of 6. The 14 bytes from offset
 	/// 16 move down to 10 and the buffer shrinks to 24.
 	/// </summary>
-	internal unsafe static uint RemoveCurrent(ea1 * elements)
+	internal unsafe static uint RemoveCurrent(ElementList * elements)
 	{
 		int result = 0;
 		byte* ptr = (byte*)elements->p1;
@@ -2016,7 +2016,7 @@ internal partial class Module1
 	/// cursor 8 and 5 bytes to insert, the buffer grows to 25, bytes 8–19 move to 13–24, and then
 	/// the new bytes fill 8–12.
 	/// </summary>
-	internal static unsafe void InsertAtCursor(ea1 * elements, az3 * insert)
+	internal static unsafe void InsertAtCursor(ElementList * elements, az3 * insert)
 	{
 		int p = elements->p2;
 		int p2 = elements->p5;
@@ -2040,7 +2040,7 @@ internal partial class Module1
 	/// cursor when the byte at offset 7 of that entry is nonzero, and 0 when it is zero. The
 	/// address is stored as an int.
 	/// </summary>
-	internal static unsafe int a(ea1 * elements)
+	internal static unsafe int a(ElementList * elements)
 	{
 		if (elements->p6 == 0)
 		{
@@ -2058,7 +2058,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void pq(ea1 * elements, az3 * buffer)
+	internal unsafe static void pq(ElementList * elements, az3 * buffer)
 	{
 		b(buffer, (az3*)elements);
 	}

@@ -122,7 +122,7 @@ internal struct cnj
 
 [StructLayout(LayoutKind.Sequential)]
 [NativeCppClass()]
-internal struct cnp
+internal struct ServiceHandle
 {
 }
 
@@ -143,7 +143,7 @@ internal struct cx0
 
 [StructLayout(LayoutKind.Sequential)]
 [NativeCppClass()]
-internal struct cxn
+internal struct ServiceInstaller
 {
 }
 
@@ -204,7 +204,7 @@ internal struct e6d
 
 [StructLayout(LayoutKind.Sequential)]
 [NativeCppClass()]
-internal struct ea1
+internal struct ElementList
 {
 	internal unsafe void * p1;
 	internal int p2;
@@ -430,7 +430,7 @@ internal struct nb
 
 [StructLayout(LayoutKind.Sequential)]
 [NativeCppClass()]
-internal struct r4
+internal struct Archive
 {
 	internal int p6;
 }
