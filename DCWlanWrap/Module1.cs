@@ -1061,8 +1061,7 @@ internal partial class Module1
 
 	internal static int bc()
 	{
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	internal static unsafe void a(d0x * owner, Archive * archive)
@@ -1572,8 +1571,7 @@ internal partial class Module1
 		int num3;
 		if (rssi < -40)
 		{
-			int num2 = num;
-			num3 = num2;
+			num3 = num;
 		}
 		else
 		{
@@ -1599,8 +1597,7 @@ internal partial class Module1
 		int num3;
 		if (rssi < -40)
 		{
-			int num2 = num;
-			num3 = num2;
+			num3 = num;
 		}
 		else
 		{
@@ -2149,42 +2146,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool at()
 	{
-		int num;
-		if (l7 == uint.MaxValue)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		if (num == 0)
-		{
-			return true;
-		}
-		int num2;
-		if (l1 == uint.MaxValue)
-		{
-			num2 = 0;
-		}
-		else
-		{
-			num2 = 1;
-		}
-		if (num2 != 0)
-		{
-			return true;
-		}
-		int result;
-		if (l7 != 1u && l7 != 0u)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return l7 == uint.MaxValue || l1 != uint.MaxValue || (l7 != 1u && l7 != 0u);
 	}
 
 	internal static unsafe int KeepAliveObject(void * pointer)
@@ -2196,16 +2158,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool aq()
 	{
-		int result;
-		if ((@as() && !lb) || (ar() && !ld && l4 == 0))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return (@as() && !lb) || (ar() && !ld && l4 == 0);
 	}
 
 	internal static void ResetK3()
@@ -2426,7 +2379,7 @@ internal partial class Module1
 	{
 		IntPtr intPtr = new IntPtr(handle->p0);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = (object)message;
+		gCHandle.Target = message;
 		return handle;
 	}
 
@@ -2450,7 +2403,7 @@ internal partial class Module1
 		if (HandlePointer != null)
 		{
 			IntPtr intPtr = new IntPtr(HandlePointer);
-			return (ValueType)GCHandle.FromIntPtr(intPtr);
+			return GCHandle.FromIntPtr(intPtr);
 		}
 		return null;
 	}
@@ -2459,16 +2412,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsHandleSet()
 	{
-		int result;
-		if (ae() == null)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return ae() != null;
 	}
 
 	/// <summary>
@@ -2547,9 +2491,8 @@ internal partial class Module1
 	[DebuggerStepThrough()]
 	internal unsafe static int AllocateDelegateBufferA()
 	{
-		bool flag = true;
 		int result = 0;
-		if (EnsureAllocated() == flag)
+		if (EnsureAllocated())
 		{
 			IntPtr ptr = Marshal.AllocHGlobal(128);
 			lp = (delegate*<void>*)b(ptr.ToPointer());
@@ -2567,8 +2510,7 @@ internal partial class Module1
 	[DebuggerStepThrough()]
 	internal unsafe static int AllocateDelegateBufferB()
 	{
-		bool flag = true;
-		if (EnsureAllocated() == flag)
+		if (EnsureAllocated())
 		{
 			IntPtr ptr = Marshal.AllocHGlobal(128);
 			lm = (delegate*<void>*)b(ptr.ToPointer());
