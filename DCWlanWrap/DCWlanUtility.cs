@@ -93,7 +93,7 @@ namespace DCWlanWrap
         {
             String[] peers = null;
             int i = 0;
-            string _stesting = "";
+            string peersMessage = "";
 
             DCP2PDevice[] p2pDevices = null;
 
@@ -119,12 +119,12 @@ namespace DCWlanWrap
                         // Each peer becomes name+address+flag followed by a backslash, where the
                         // flag is 2 for a network host and 1 otherwise. For example, host "A" and
                         // non-host "B" give "A+addrA+2\B+addrB+1\".
-                        _stesting = _stesting + d.name + "+" + d.p2pDeviceAddress.ToString() + "+" + GO + "\\";
+                        peersMessage = peersMessage + d.name + "+" + d.p2pDeviceAddress.ToString() + "+" + GO + "\\";
                     }
                     // This unmanaged ANSI buffer is freed here only when the post fails; else the
                     // window that receives the message owns it and must release it through the
                     // COM task allocator.
-                    IntPtr lpParam = Marshal.StringToCoTaskMemAnsi(_stesting);
+                    IntPtr lpParam = Marshal.StringToCoTaskMemAnsi(peersMessage);
                     IntPtr wParam = IntPtr.Zero;
 
                     // The string goes in lParam with wParam zero. _hwnd stays zero until
