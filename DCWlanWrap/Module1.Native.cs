@@ -51,7 +51,7 @@ internal partial class Module1
 	internal static int l4;
 
 	[FixedAddressValueType()]
-	internal static int le;
+	internal static int StartCount;
 
 	[FixedAddressValueType()]
 	internal static unsafe delegate*<void> * lp;

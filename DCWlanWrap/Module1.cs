@@ -2245,12 +2245,12 @@ internal partial class Module1
 	{
 		// Only the first caller that finds k3 nonzero does this work, because of
 		// Interlocked.Exchange; later events are ignored. t always runs, and ag runs only for the
-		// caller whose decrement takes le to zero.
+		// caller whose decrement takes StartCount to zero.
 		if (k3 != 0 && Interlocked.Exchange(ref ShutdownFlag, 1) == 0)
 		{
 			// The decrement result is captured before t runs, so the zero test reflects this
 			// caller's own decrement.
-			bool flag = Interlocked.Decrement(ref le) == 0;
+			bool flag = Interlocked.Decrement(ref StartCount) == 0;
 			t();
 			if (flag)
 			{
@@ -2270,7 +2270,7 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref le) == 0;
+			bool flag = Interlocked.Decrement(ref StartCount) == 0;
 			ah();
 			if (flag)
 			{
@@ -2289,8 +2289,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// Module start-up step. The message is set first so that any failure report names this phase.
-	/// le is counted only once the finally of the empty try has run, and flag records that, so the
-	/// catch undoes the count only if it was really taken.
+	/// StartCount is counted only once the finally of the empty try has run, and flag records that,
+	/// so the catch undoes the count only if it was really taken.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough()]
@@ -2309,7 +2309,7 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref le);
+				Interlocked.Increment(ref StartCount);
 				flag = true;
 			}
 			d(initializer);
